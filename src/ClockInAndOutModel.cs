@@ -1,0 +1,7 @@
+namespace TimeCheckMobileWcfService.Utility
+{
+    public class ClockInAndOutModel
+    {
+        public string responseMessage;
+    }
+}
