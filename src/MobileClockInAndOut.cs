@@ -12,7 +12,7 @@ namespace TimeCheckMobileWcfService.Contracts
         public static ClockInAndOutModel InsertMobileClockInAndOut(string EmployeeId, string punchDate, string punchTime, string punchType, int UserId, string YearSettings_Id)
         {
 
-            ClockInAndOutModel objLoginData = new ClockInAndOutModel();
+            ClockInAndOutModel objResponse = new ClockInAndOutModel();
             try
             {
                 if (punchType == "Clock In")
@@ -24,22 +24,22 @@ namespace TimeCheckMobileWcfService.Contracts
                     objManual.InsertManualEntry(EmployeeId, DateTime.Now, "", "", "", punchDate, punchTime, "Shift Out", 0, 0, "Shift Out", 0, "Approved", DateTime.Now.ToString(), UserId, YearSettings_Id, 0, 2);
                 }
                 objManual.InsertMobileClockInOut(EmployeeId, punchDate, punchTime, punchType == "Clock In" ? "Shift In" : "Shift Out", "", "", "");
-                objLoginData.responseMessage = "1";
+                objResponse.responseMessage = "1";
 
             }
             catch (Exception)
             {
-                objLoginData.responseMessage = "-1";
+                objResponse.responseMessage = "-1";
             }
 
-            return objLoginData;
+            return objResponse;
 
 
         }
 
         public static ClockInAndOutModel InsertClockInAndOutWithLocation(string EmployeeId, string punchDate, string punchTime, string punchType, int UserId, string YearSettings_Id, string latitude, string longitude, string address)
         {
-            ClockInAndOutModel objLoginData = new ClockInAndOutModel();
+            ClockInAndOutModel objResponse = new ClockInAndOutModel();
             try
             {
                 if (punchType == "Clock In")
@@ -51,13 +51,13 @@ namespace TimeCheckMobileWcfService.Contracts
                     objManual.InsertManualEntryWithLoc(EmployeeId, DateTime.Now, "", "", "", punchDate, punchTime, "Shift Out", 0, 0, "Shift Out", 0, "Approved", DateTime.Now.ToString(), UserId, YearSettings_Id, 0, 2, latitude, longitude, address);
                 }
                 objManual.InsertMobileClockInOut(EmployeeId, punchDate, punchTime, punchType == "Clock In" ? "Shift In" : "Shift Out", latitude, longitude, address);
-                objLoginData.responseMessage = "1";
+                objResponse.responseMessage = "1";
             }
             catch (Exception)
             {
-                objLoginData.responseMessage = "-1";
+                objResponse.responseMessage = "-1";
             }
-            return objLoginData;
+            return objResponse;
         }
     }
 }
