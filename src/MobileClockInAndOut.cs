@@ -1,14 +1,13 @@
 using System;
 using System.ServiceModel;
 using System.ServiceModel.Web;
-using TimeCheckMobileWcfService.BAL;
 using TimeCheckMobileWcfService.Utility;
 
 namespace TimeCheckMobileWcfService.Contracts
 {
     public static class MobileClockInAndOut
     {
-        public static ManualEntryEventData objManual = new ManualEntryEventData();
+        public static TimeCheckMobileWcfService.BAL.ManualEntryEventData objManual = new TimeCheckMobileWcfService.BAL.ManualEntryEventData();
 
         public static ClockInAndOutModel InsertMobileClockInAndOut(string EmployeeId, string punchDate, string punchTime, string punchType, int UserId, string YearSettings_Id)
         {
